@@ -176,7 +176,7 @@ public class score : MonoBehaviour {
 		
 			GameObject.Find("Player").GetComponent<FPSInputController>().enabled=false;
 			GameObject.Find("CF-FPP").GetComponent<TouchController>().enabled=false;
-			GameObject.Find("time").GetComponent<time>().enabled=false;
+			GameObject.Find("time").GetComponent<LevelTimer>().enabled=false;
 			
 			// Freezing time also stops Time.deltaTime, so the timer above no longer moves once the
 			// panel is up.

@@ -71,21 +71,21 @@ public class GameOverScreen: MonoBehaviour {
 			if(GUI.Button (restart,"",restartbgr))
 			{
 				
-				// Build indices 3 to 6 map to scenes l1 to l4; from any other index restart does
+				// Build indices 5 to 8 map to scenes l1 to l4; from any other index restart does
 				// nothing.
-				if(Application.loadedLevel == 3){
+				if(Application.loadedLevel == 5){
 					Time.timeScale=1;
 				Application.LoadLevel("l1");
 					}
-				if(Application.loadedLevel == 4){
+				if(Application.loadedLevel == 6){
 					Time.timeScale=1;
 				Application.LoadLevel("l2");
 					}
-				if(Application.loadedLevel == 5){
+				if(Application.loadedLevel == 7){
 					Time.timeScale=1;
 				Application.LoadLevel("l3");
 					}
-				if(Application.loadedLevel == 6){
+				if(Application.loadedLevel == 8){
 					Time.timeScale=1;
 				Application.LoadLevel("l4");
 					}

@@ -20,6 +20,7 @@ private GameObject healthGUI;
 			// Update keeps running while paused, so this branch repeats every frame.
 			Time.timeScale=0;
 			GameOverScreen.isover=true;
+			GameOverMenu.isover2=true;
 			}
 	}
 	public void HealthDecrease()

@@ -30,7 +30,7 @@ public class coming: MonoBehaviour {
 		GUI.Box (backimg, "",backimgbgr);		
 		GUI.Box (panel," Coming Soon ",panelbgr);
 	    if(GUI.Button(back,"",backbgr)){
-		   Application.LoadLevel("mainmenu");
+		   Application.LoadLevel("menu");
 		
 		}
 		

@@ -95,6 +95,7 @@ public class score : MonoBehaviour {
 		ispaused=false;
 		count=0;
 		timer=6;
+		Time.timeScale=1;
 		GameObject.Find("CF-FPP").GetComponent<TouchController>().enabled=true;
 		soundCamera=GameObject.Find("FPSCamera");
 	}
@@ -187,7 +188,7 @@ public class score : MonoBehaviour {
 			
 			if(	GUI.Button (maintext,string.Empty,mainBGR)){
 
-				Application.LoadLevel("mainmenu");
+				Application.LoadLevel("menu");
 			
 			}
 			

@@ -96,6 +96,7 @@ public class score2 : MonoBehaviour {
 		ispaused=false;
 		count=0;
 		timer=6;
+		Time.timeScale=1;
 		// Unlike score, this version does not cache the sound camera; the pause code finds
 		// FPSCamera by name on every frame.
 		GameObject.Find("CF-FPP").GetComponent<TouchController>().enabled=true;
@@ -186,7 +187,7 @@ public class score2 : MonoBehaviour {
 			
 			if(	GUI.Button (maintext,string.Empty,mainBGR)){
 				
-				Application.LoadLevel("mainmenu");
+				Application.LoadLevel("menu");
 				
 			}
 			

@@ -50,7 +50,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf = true;
+		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get { return (Transform)components[0]; } }
 
 		public GameObject(string name)

@@ -1,7 +1,6 @@
 // Stand-in for the weapon kit the game builds on (not the kit): the bullet, the hit receiver and
 // the health status, with only the members the scripts call. A kit bullet calls OnHit of the hit
 // object's AS_BulletHiter; here the host or a test makes that call.
-using System.Collections.Generic;
 using UnityEngine;
 
 public class AS_Bullet : MonoBehaviour
@@ -13,12 +12,12 @@ public class AS_Bullet : MonoBehaviour
 public class AS_BulletHiter : MonoBehaviour
 {
 	public GameObject RootObject;
-	public readonly List<Vector3> soundsPlayed = new List<Vector3>();
+	public int soundsPlayed;
 
 	public virtual void OnHit(RaycastHit hit, AS_Bullet bullet) { }
 
-	// Plays the hit sound at the point; here it only records where.
-	public void AddAudio(Vector3 point) { soundsPlayed.Add(point); }
+	// Plays the hit sound at the point; here it only counts it.
+	public void AddAudio(Vector3 point) { soundsPlayed++; }
 }
 
 public class Status : MonoBehaviour

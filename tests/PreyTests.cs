@@ -36,7 +36,7 @@ public class PreyTests
 		Scenes.Shoot(p);
 		Assert.Equal(2, p.firstshoot);
 		Assert.Equal(80, p.GetComponent<Status>().health);
-		Assert.Single(p.GetComponent<AS_BulletHiter>().soundsPlayed);
+		Assert.Equal(1, p.GetComponent<AS_BulletHiter>().soundsPlayed);
 		Scenes.Frame();
 		Assert.Equal("run", p.animation.current);
 		Assert.Equal(242f, Scenes.Find<HealthManager>().health);

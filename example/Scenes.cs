@@ -132,8 +132,9 @@ public static class Scenes
 	public static void Frame()
 	{
 		Engine.Step(frame);
-		if (Texts != shown && Texts != "") Console.WriteLine("  drawn: " + Texts);
-		shown = Texts;
+		var texts = Texts;
+		if (texts != shown && texts != "") Console.WriteLine("  drawn: " + texts);
+		shown = texts;
 		if (loaded != null) Console.WriteLine(loaded);
 		loaded = null;
 	}

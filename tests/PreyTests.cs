@@ -10,6 +10,20 @@ public class PreyTests
 
 	static dynamic Score(string level) { return Play.Object("Score").GetComponent(level[0] == 'l' ? "score" : "score2"); }
 
+	// The killing shot: the death clip plays, 100 points and one count are given once, and the
+	// prey is gone 2 s later.
+	static void DiesWithOneAward(dynamic prey, string death, string level)
+	{
+		Scenes.Shoot(prey);
+		Scenes.Run(1.9f);
+		Assert.Equal(death, prey.animation.current);
+		Assert.True(prey);
+		Assert.Equal(100, Score(level).GameScore);
+		Assert.Equal(1, Score(level).count);
+		Scenes.Run(0.2f);
+		Assert.False(prey);
+	}
+
 	// Walks the waypoint round, charges the player after a hit, attacks in range, and dies on the
 	// third hit with one award, gone 2 s later.
 	[Theory]
@@ -48,14 +62,7 @@ public class PreyTests
 		Scenes.Shoot(p);
 		Scenes.Frame();
 		Assert.Equal(attack, p.animation.current);
-		Scenes.Shoot(p);
-		Scenes.Run(1.9f);
-		Assert.Equal(death, p.animation.current);
-		Assert.True(p);
-		Assert.Equal(100, Score(level).GameScore);
-		Assert.Equal(1, Score(level).count);
-		Scenes.Run(0.2f);
-		Assert.False(p);
+		DiesWithOneAward(p, death, level);
 	}
 
 	[Theory]
@@ -71,14 +78,7 @@ public class PreyTests
 		Assert.Equal("howl", w.animation.current);
 		Vector3 facing = w.transform.forward, toPoint4 = point4 - w.transform.position;
 		Assert.True(Vector3.Distance(facing, toPoint4 * (1 / toPoint4.magnitude)) < 0.01f);
-		Scenes.Shoot(w);
-		Scenes.Run(1.9f);
-		Assert.Equal("dead", w.animation.current);
-		Assert.True(w);
-		Assert.Equal(100, Score(level).GameScore);
-		Assert.Equal(1, Score(level).count);
-		Scenes.Run(0.2f);
-		Assert.False(w);
+		DiesWithOneAward(w, "dead", level);
 	}
 
 	[Fact]

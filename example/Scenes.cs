@@ -92,6 +92,8 @@ public static class Scenes
 		for (int i = 0; i < 8; i++) new GameObject("spawnpoint" + (i + 1)).transform.position = new Vector3(-35 + 10 * i, 0, 20);
 		var wanderer = Add<WolfAI3>("wanderer");
 		wanderer.gameObject.AddComponent<Animation>();
+		wanderer.gameObject.AddComponent<destroyAI3>().RootObject = wanderer.gameObject;
+		wanderer.gameObject.AddComponent<Status>();
 		wanderer.transform.position = new Vector3(0, 0, 0);
 		if (snow)
 		{

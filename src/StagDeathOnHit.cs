@@ -1,9 +1,14 @@
 using UnityEngine;
 
-public class StagDeathOnHit : PreyDeathOnHit {
+public class StagDeathOnHit : AS_BulletHiter {
 	
-	protected override void Shot(){
-		// Three hits take firstshoot from 1 to 4, which starts the death.
+	override public void OnHit(RaycastHit hit, AS_Bullet bullet){
+		// Three hits take firstshoot from 1 to 4, which starts the stag's death.
 		gameObject.GetComponent<stagAI>().firstshoot+=1;
+		if(RootObject.GetComponent<Status>()){
+			RootObject.GetComponent<Status>().ApplyDamage(bullet.Damage, bullet.transform.forward*(float)bullet.HitForce, Random.Range(0, 2));
+		}
+		AddAudio(hit.point);
+		base.OnHit(hit, bullet);
 	}
 }

@@ -28,7 +28,7 @@ public class LevelTests
 	public void NoPreyChosenSpawnsNothing()
 	{
 		Play.Open("m1");
-		Assert.Empty(Scenes.All<AS_BulletHiter>());
+		Assert.DoesNotContain(Engine.objects, o => o.name.EndsWith("(Clone)"));
 	}
 
 	[Theory]

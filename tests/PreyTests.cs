@@ -82,7 +82,7 @@ public class PreyTests
 	}
 
 	[Fact]
-	public void WanderingWolfWalksToPointFourAndLooksAround()
+	public void WanderingWolfWalksToPointFourLooksAroundAndDiesOnOneHit()
 	{
 		Play.Open("l1");
 		var w = Scenes.Find<WolfAI3>();
@@ -96,7 +96,8 @@ public class PreyTests
 		w.transform.position = point4 + new Vector3(2.5f, 0, 0);
 		Scenes.Frame();
 		Assert.Equal("idleLookAround", w.animation.current);
-		w.shoot1 = 2;
+		Scenes.Shoot(w);
+		Assert.Equal(2, w.shoot1);
 		Scenes.Run(1.9f);
 		Assert.Equal("death", w.animation.current);
 		Assert.True(w);

@@ -32,15 +32,21 @@ public static class Scenes
 		Prey<wolfAI5, destroyAI2>("wolf3");
 	}
 
-	// A Resources prefab: the AI, its bullet hit handler, an Animation and a Status.
+	// A Resources prefab of that animal.
 	static void Prey<TAI, THit>(string name) where TAI : MonoBehaviour, new() where THit : AS_BulletHiter, new()
+	{
+		Engine.AddPrefab(Animal<TAI, THit>(name));
+	}
+
+	// An animal: the AI, its bullet hit handler, an Animation and a Status.
+	static GameObject Animal<TAI, THit>(string name) where TAI : MonoBehaviour, new() where THit : AS_BulletHiter, new()
 	{
 		var prey = new GameObject(name);
 		prey.AddComponent<TAI>();
 		prey.AddComponent<THit>().RootObject = prey;
 		prey.AddComponent<Animation>();
 		prey.AddComponent<Status>();
-		Engine.AddPrefab(prey);
+		return prey;
 	}
 
 	static void Build(string name)
@@ -90,11 +96,7 @@ public static class Scenes
 		var points = new[] { new Vector3(0, 0, 40), new Vector3(40, 0, 40), new Vector3(40, 0, 0), new Vector3(-40, 0, 0) };
 		for (int i = 0; i < 4; i++) Add<gizmos>("point" + (i + 1)).transform.position = points[i];
 		for (int i = 0; i < 8; i++) new GameObject("spawnpoint" + (i + 1)).transform.position = new Vector3(-35 + 10 * i, 0, 20);
-		var wanderer = Add<WolfAI3>("wanderer");
-		wanderer.gameObject.AddComponent<Animation>();
-		wanderer.gameObject.AddComponent<destroyAI3>().RootObject = wanderer.gameObject;
-		wanderer.gameObject.AddComponent<Status>();
-		wanderer.transform.position = new Vector3(0, 0, 0);
+		Animal<WolfAI3, destroyAI3>("wanderer").transform.position = new Vector3(0, 0, 0);
 		if (snow)
 		{
 			Add<Gamemaster>("Gamemaster");

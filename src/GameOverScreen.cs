@@ -94,6 +94,7 @@ public class GameOverScreen: MonoBehaviour {
 		
 			if(GUI.Button (menu,"",menubgr))
 			{
+				Time.timeScale=1;
 				Application.LoadLevel("menu");
 					
 			}

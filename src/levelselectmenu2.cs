@@ -32,7 +32,6 @@ public class levelselectmenu2 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        PlayerPrefs.DeleteAll();
     }
 
     public float width = 1280;

@@ -64,8 +64,8 @@ public class menu : MonoBehaviour {
 		GUI.Box (backimg,string.Empty,backimgbgr);
 
 		GUI.Box (title,string.Empty,titlebgr);
-		// The main buttons draw only while ismenu is true; opening the quit prompt clears it so
-		// the prompt is not drawn over live buttons.
+		// The main buttons draw only while ismenu is true; opening the quit prompt or help clears it
+		// so neither is drawn over live buttons.
 		if(ismenu){
 			
 			GUI.Box (panel,string.Empty,panelbgr);
@@ -86,6 +86,7 @@ public class menu : MonoBehaviour {
 			
 			if(GUI.Button (instruction ,string.Empty,instructionbgr)){
 				help=true;
+				ismenu=false;
 			}
 			
 			

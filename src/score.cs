@@ -188,6 +188,7 @@ public class score : MonoBehaviour {
 			
 			if(	GUI.Button (maintext,string.Empty,mainBGR)){
 
+				Time.timeScale=1;
 				Application.LoadLevel("menu");
 			
 			}
@@ -210,6 +211,7 @@ public class score : MonoBehaviour {
 			}
 			if(Application.loadedLevel==8){
 				if(	GUI.Button (next,string.Empty,nextBGR)){
+					Time.timeScale=1;
 					Application.LoadLevel("menu");
 				}
 			}
@@ -305,8 +307,7 @@ public class score : MonoBehaviour {
 			}
 			
 			if(GUI.Button(menu,string.Empty,menuBGR)){
-				// Time.timeScale is not reset on this path, so the menu scene opens with the value
-				// 0 unless it sets it again.
+				Time.timeScale=1;
 				Application.LoadLevel("menu");
 				ismenu=false;
 			

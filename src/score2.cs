@@ -187,6 +187,7 @@ public class score2 : MonoBehaviour {
 			
 			if(	GUI.Button (maintext,string.Empty,mainBGR)){
 				
+				Time.timeScale=1;
 				Application.LoadLevel("menu");
 				
 			}
@@ -210,6 +211,7 @@ public class score2 : MonoBehaviour {
 			}
 			if(Application.loadedLevel==12){
 				if(	GUI.Button (next,string.Empty,nextBGR)){
+					Time.timeScale=1;
 					Application.LoadLevel("menu");
 				}
 			}
@@ -301,7 +303,7 @@ public class score2 : MonoBehaviour {
 			}
 			
 			if(GUI.Button(menu,string.Empty,menuBGR)){
-				// The time scale stays 0 here, so the menu scene opens frozen unless it resets it.
+				Time.timeScale=1;
 				Application.LoadLevel("menu");
 				ismenu=false;
 				

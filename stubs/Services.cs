@@ -68,7 +68,6 @@ namespace UnityEngine
 	{
 		public static int GetInt(string key) { int v; return Engine.prefs.TryGetValue(key, out v) ? v : 0; }
 		public static void SetInt(string key, int value) { Engine.prefs[key] = value; }
-		public static void DeleteAll() { Engine.prefs.Clear(); }
 	}
 
 	public static class Resources

@@ -87,6 +87,8 @@ public class LevelTests
 		var over = Play.Object("GameOver").GetComponent(screen);
 		Scenes.Click(over, "quit");
 		Assert.True(Play.Shows("Do You Want To Exit?"));
+		Scenes.Click(over, "yes");
+		Assert.True(Engine.quit);
 		Scenes.Click(over, screen == "GameOverScreen" ? "NoButtonRect" : "no");
 		Scenes.Frame();
 		Assert.False(Play.Shows("Do You Want To Exit?"));
@@ -97,12 +99,9 @@ public class LevelTests
 		Assert.False(Play.Shows("Game Over"));
 		GameOverScreen.isover = GameOverMenu.isover2 = true;
 		Scenes.Frame();
-		over = Play.Object("GameOver").GetComponent(screen);
-		Scenes.Click(over, "quit");
-		Scenes.Click(over, "yes");
-		Assert.True(Engine.quit);
-		Scenes.Click(over, "menu");
+		Scenes.Click(Play.Object("GameOver").GetComponent(screen), "menu");
 		Assert.Equal("menu", Play.Scene);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]
@@ -130,23 +129,27 @@ public class LevelTests
 		Scenes.Frame();
 		var clock = Scenes.Texts;
 		Scenes.Run(1.1f);
-		if (next == "menu") return;
 		Assert.Equal(1, Time.timeScale);
+		if (next == "menu") return;
 		Assert.NotEqual(clock, Scenes.Texts);
 	}
 
-	[Fact]
-	public void ScorePastTheTargetNeverCompletesAndMainLoadsMenu()
+	[Theory]
+	[InlineData("l1", "score")]
+	[InlineData("m1", "score2")]
+	public void ScorePastTheTargetNeverCompletesAndMainLoadsMenu(string level, string script)
 	{
-		Play.Open("l1");
-		var s = Scenes.Find<score>();
-		s.GameScore = 300;
+		Play.Open(level);
+		var s = Play.Object("Score").GetComponent(script);
+		var points = s.GetType().GetField("GameScore");
+		points.SetValue(s, 300);
 		Scenes.Run(7);
 		Assert.False(Play.Shows("Level Completed"));
-		s.GameScore = 200;
+		points.SetValue(s, 200);
 		Scenes.Run(6.1f);
 		Scenes.Click(s, "maintext");
 		Assert.Equal("menu", Play.Scene);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]
@@ -176,6 +179,7 @@ public class LevelTests
 		Scenes.Click(s = Play.Object("Score").GetComponent(script), "pause");
 		Scenes.Click(s, "menu");
 		Assert.Equal("menu", Play.Scene);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]

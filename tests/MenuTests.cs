@@ -12,6 +12,8 @@ public class MenuTests
 		Assert.Equal(new[] { "banner", "interstitial" }, AdmobVNTIS.requests);
 		Scenes.Click(m, "instruction");
 		Assert.True(Play.Shows("Enjoy Your hunting trip"));
+		Scenes.Click(m, "play");
+		Assert.Equal("menu", Play.Scene);
 		Scenes.Click(m, "back");
 		Scenes.Frame();
 		Assert.False(Play.Shows("Enjoy Your hunting trip"));
@@ -99,15 +101,17 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void DesertLevelSelectClearsSavedLevelsOnStart()
+	public void DesertLevelSelectKeepsSavedLevels()
 	{
 		Scenes.Start();
 		PlayerPrefs.SetInt("m2", 1);
+		PlayerPrefs.SetInt("l2", 1);
 		Application.LoadLevel("levelload2");
 		Scenes.Frame();
 		Scenes.Frame();
 		var s = Scenes.Find<levelselectmenu2>();
-		Assert.Equal("lockTex2 | lockTex3 | lockTex4 | lockTex5 | lockTex6", Scenes.Texts);
+		Assert.Equal("lockTex3 | lockTex4 | lockTex5 | lockTex6", Scenes.Texts);
+		Assert.Equal(1, PlayerPrefs.GetInt("l2"));
 		PlayerPrefs.SetInt("m3", 2);
 		Scenes.Click(s, "level3");
 		Assert.Equal("m3", Play.Scene);

@@ -97,7 +97,6 @@ public class GameOverMenu : MonoBehaviour {
             }
             if (GUI.Button(menu, string.Empty, menubgr))
             {
-                Time.timeScale = 1;
                 Application.LoadLevel("menu");
             }
             if (GUI.Button(quit, string.Empty, quitbgr))

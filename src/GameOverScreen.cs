@@ -94,7 +94,6 @@ public class GameOverScreen: MonoBehaviour {
 		
 			if(GUI.Button (menu,"",menubgr))
 			{
-				Time.timeScale=1;
 				Application.LoadLevel("menu");
 					
 			}

@@ -42,6 +42,7 @@ public class menu : MonoBehaviour {
 		isquit=false;
 		help=false;
 		ismenu=true;
+		Time.timeScale=1;
 		banner.GetComponent<AdmobVNTIS>().showBanner();
 		interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
 	}

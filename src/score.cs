@@ -188,7 +188,6 @@ public class score : MonoBehaviour {
 			
 			if(	GUI.Button (maintext,string.Empty,mainBGR)){
 
-				Time.timeScale=1;
 				Application.LoadLevel("menu");
 			
 			}
@@ -211,7 +210,6 @@ public class score : MonoBehaviour {
 			}
 			if(Application.loadedLevel==8){
 				if(	GUI.Button (next,string.Empty,nextBGR)){
-					Time.timeScale=1;
 					Application.LoadLevel("menu");
 				}
 			}
@@ -307,7 +305,8 @@ public class score : MonoBehaviour {
 			}
 			
 			if(GUI.Button(menu,string.Empty,menuBGR)){
-				Time.timeScale=1;
+				// Time.timeScale is not reset on this path, so the menu scene opens with the value
+				// 0 unless it sets it again.
 				Application.LoadLevel("menu");
 				ismenu=false;
 			

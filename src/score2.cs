@@ -187,7 +187,6 @@ public class score2 : MonoBehaviour {
 			
 			if(	GUI.Button (maintext,string.Empty,mainBGR)){
 				
-				Time.timeScale=1;
 				Application.LoadLevel("menu");
 				
 			}
@@ -211,7 +210,6 @@ public class score2 : MonoBehaviour {
 			}
 			if(Application.loadedLevel==12){
 				if(	GUI.Button (next,string.Empty,nextBGR)){
-					Time.timeScale=1;
 					Application.LoadLevel("menu");
 				}
 			}
@@ -303,7 +301,7 @@ public class score2 : MonoBehaviour {
 			}
 			
 			if(GUI.Button(menu,string.Empty,menuBGR)){
-				Time.timeScale=1;
+				// The time scale stays 0 here, so the menu scene opens frozen unless it resets it.
 				Application.LoadLevel("menu");
 				ismenu=false;
 				

@@ -87,8 +87,6 @@ public class LevelTests
 		var over = Play.Object("GameOver").GetComponent(screen);
 		Scenes.Click(over, "quit");
 		Assert.True(Play.Shows("Do You Want To Exit?"));
-		Scenes.Click(over, "yes");
-		Assert.True(Engine.quit);
 		Scenes.Click(over, screen == "GameOverScreen" ? "NoButtonRect" : "no");
 		Scenes.Frame();
 		Assert.False(Play.Shows("Do You Want To Exit?"));
@@ -99,8 +97,13 @@ public class LevelTests
 		Assert.False(Play.Shows("Game Over"));
 		GameOverScreen.isover = GameOverMenu.isover2 = true;
 		Scenes.Frame();
-		Scenes.Click(Play.Object("GameOver").GetComponent(screen), "menu");
+		over = Play.Object("GameOver").GetComponent(screen);
+		Scenes.Click(over, "quit");
+		Scenes.Click(over, "yes");
+		Assert.True(Engine.quit);
+		Scenes.Click(over, "menu");
 		Assert.Equal("menu", Play.Scene);
+		Scenes.Frame();
 		Assert.Equal(1, Time.timeScale);
 	}
 
@@ -149,6 +152,7 @@ public class LevelTests
 		Scenes.Run(6.1f);
 		Scenes.Click(s, "maintext");
 		Assert.Equal("menu", Play.Scene);
+		Scenes.Frame();
 		Assert.Equal(1, Time.timeScale);
 	}
 
@@ -179,6 +183,7 @@ public class LevelTests
 		Scenes.Click(s = Play.Object("Score").GetComponent(script), "pause");
 		Scenes.Click(s, "menu");
 		Assert.Equal("menu", Play.Scene);
+		Scenes.Frame();
 		Assert.Equal(1, Time.timeScale);
 	}
 

@@ -125,7 +125,7 @@ public class score : MonoBehaviour {
 		// Build index 5 is this level. The counter shows count against a fixed total, and
 		// completion requires exactly 200 points, 100 per prey for the 2 shown.
 		if(Application.loadedLevel==5){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+2,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+2,countBGR);
 			if(GameScore==200){
 				// The score has to hold at the target for 6 seconds of game time, set in Start,
 				// before the level counts as complete. Because the check is exact equality, a
@@ -140,7 +140,7 @@ public class score : MonoBehaviour {
 			}
 		}
 		if(Application.loadedLevel==6){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+4,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+4,countBGR);
 			if(GameScore==400){
 				timer-=Time.deltaTime;	
 				if(timer<=0){
@@ -150,7 +150,7 @@ public class score : MonoBehaviour {
 			}
 		}
 		if(Application.loadedLevel==7){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+6,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+6,countBGR);
 			if(GameScore==600){
 				timer-=Time.deltaTime;	
 				if(timer<=0){
@@ -161,7 +161,7 @@ public class score : MonoBehaviour {
 			
 		}
 		if(Application.loadedLevel==8){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+8,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+8,countBGR);
 			if(GameScore==800){
 				timer-=Time.deltaTime;	
 				if(timer<=0){

@@ -128,7 +128,7 @@ public class score2 : MonoBehaviour {
 		// Build indices 9 to 12 are the second set of levels. Each needs exactly 200, 400, 600 or
 		// 800 points, held for 6 seconds, to complete.
 		if(Application.loadedLevel==9){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+2,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+2,countBGR);
 			if(GameScore==200){
 				timer-=Time.deltaTime;	
 				if(timer<=0){
@@ -140,7 +140,7 @@ public class score2 : MonoBehaviour {
 			}
 		}
 		if(Application.loadedLevel==10){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+4,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+4,countBGR);
 			if(GameScore==400){
 				timer-=Time.deltaTime;	
 				if(timer<=0){
@@ -150,7 +150,7 @@ public class score2 : MonoBehaviour {
 			}
 		}
 		if(Application.loadedLevel==11){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+6,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+6,countBGR);
 			if(GameScore==600){
 				timer-=Time.deltaTime;	
 				if(timer<=0){
@@ -161,7 +161,7 @@ public class score2 : MonoBehaviour {
 			
 		}
 		if(Application.loadedLevel==12){
-			GUI.Box(counter,"prey Left :" +Mathf.RoundToInt(count)+"/"+8,countBGR);
+			GUI.Box(counter,"prey Left :" +count+"/"+8,countBGR);
 			if(GameScore==800){
 				timer-=Time.deltaTime;	
 				if(timer<=0){

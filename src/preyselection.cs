@@ -70,8 +70,7 @@ public class preyselection : MonoBehaviour {
 		GUI.matrix=Matrix4x4.TRS (new Vector3(0,0,0),Quaternion.identity, new Vector3(scaleX,scaleY,1));
 		GUI.Box(preyBGR,"Select Your Prey",preytext);
 
-			// Next and Previous only step gunnumber; wrapping happens in the branches below, one
-			// frame later.
+			// Next and Previous only step gunnumber; the branches below wrap it round in the same pass.
 			if(GUI.Button (nextBGR,string.Empty,nextBGtext)){
 				gunnumber++;
 			}

@@ -83,7 +83,7 @@ public class LevelTests
 		Assert.False(Play.Object("Player").GetComponent<FPSInputController>().enabled);
 		Assert.False(Play.Object("health").GetComponent<health>().enabled);
 		Assert.False(((Behaviour)Play.Object("time").GetComponent(level[0] == 'l' ? "LevelTimer" : "time2")).enabled);
-		Assert.False(((Behaviour)Play.Object("Score").GetComponent(level[0] == 'l' ? "score" : "score2")).enabled);
+		Assert.False(Play.Score(level).enabled);
 		var over = Play.Object("GameOver").GetComponent(screen);
 		Scenes.Click(over, "quit");
 		Assert.True(Play.Shows("Do You Want To Exit?"));
@@ -119,8 +119,8 @@ public class LevelTests
 	public void TargetHeldSixSecondsCompletesAndNextPlays(string level, int target, string key, int value, string next)
 	{
 		Play.Open(level);
-		var s = Play.Object("Score").GetComponent(level[0] == 'l' ? "score" : "score2");
-		s.GetType().GetField("GameScore").SetValue(s, target);
+		var s = Play.Score(level);
+		s.GameScore = target;
 		Scenes.Run(5.9f);
 		Assert.False(Play.Shows("Level Completed"));
 		Scenes.Run(0.2f);

@@ -22,6 +22,8 @@ static class Play
 	public static string Scene { get { return Scenes.buildList[Application.loadedLevel]; } }
 	public static bool Shows(string text) { return Scenes.Texts.Contains(text); }
 	public static GameObject Object(string name) { return GameObject.Find(name); }
+	// The level's score script: score in l1-l4, score2 in m1-m4.
+	public static dynamic Score(string level) { return Object("Score").GetComponent(level[0] == 'l' ? "score" : "score2"); }
 	public static int Clones(string prefab) { return Engine.objects.Count(o => o.name == prefab + "(Clone)"); }
 	public static int Interstitials { get { return AdmobVNTIS.requests.Count(r => r == "interstitial"); } }
 }

@@ -8,8 +8,6 @@ public class PreyTests
 
 	static dynamic Spawned(string ai) { return Engine.objects.Select(o => o.GetComponent(ai)).First(c => c); }
 
-	static dynamic Score(string level) { return Play.Object("Score").GetComponent(level[0] == 'l' ? "score" : "score2"); }
-
 	// The killing shot: the death clip plays, 100 points and one count are given once, and the
 	// prey is gone 2 s later.
 	static void DiesWithOneAward(dynamic prey, string death, string level)
@@ -18,8 +16,8 @@ public class PreyTests
 		Scenes.Run(1.9f);
 		Assert.Equal(death, prey.animation.current);
 		Assert.True(prey);
-		Assert.Equal(100, Score(level).GameScore);
-		Assert.Equal(1, Score(level).count);
+		Assert.Equal(100, Play.Score(level).GameScore);
+		Assert.Equal(1, Play.Score(level).count);
 		Scenes.Run(0.2f);
 		Assert.False(prey);
 	}
